@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.CodeDom.Compiler;
+
+
+
+/// <summary>
+/// Empty scene script.
+/// </summary>
+public class scene4 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
