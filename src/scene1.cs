@@ -143,8 +143,8 @@ public class scene1 : MonoBehaviour {
 		
 		
 
-		// This clears hummer2, not hummer3, so hummer3 stays set after the third hit.
-		GameManager.Instance.hummer2 = false;
+		// Clearing hummer3 keeps scene2's hammer drags from reaching this step's box.
+		GameManager.Instance.hummer3 = false;
 		
 		
 		iTween.MoveTo (GameObject.Find ("hummer"), iTween.Hash ("x",-4.15f,"y",-2.7f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","HummerDrag3","oncompleteTarget",this.gameObject));
