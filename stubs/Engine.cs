@@ -50,7 +50,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Adds first each [RequireComponent] type that the object lacks.
 		/// </summary>
-		public Component AddComponent(Type type)
+		Component AddComponent(Type type)
 		{
 			foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
 			{
