@@ -390,7 +390,9 @@ namespace UnityEngine
 		static void Frame(bool press, bool release)
 		{
 			frameCount++;
-			foreach (MonoBehaviour script in Scripts())
+			// Scripts added later in this frame are not started, so one list serves Update too.
+			List<MonoBehaviour> scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(s => !s.destroyed).ToList();
+			foreach (MonoBehaviour script in scripts)
 			{
 				if (script.started || !script.enabled) continue;
 				script.started = true;
@@ -407,7 +409,7 @@ namespace UnityEngine
 				held = null;
 			}
 			else Send(held, "OnMouseDrag");
-			foreach (MonoBehaviour script in Scripts())
+			foreach (MonoBehaviour script in scripts)
 			{
 				if (script.started && script.enabled && !script.destroyed) Call(script, "Update");
 			}
@@ -424,11 +426,6 @@ namespace UnityEngine
 			string scene = sceneToLoad;
 			sceneToLoad = null;
 			Load(scene);
-		}
-
-		static List<MonoBehaviour> Scripts()
-		{
-			return objects.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(s => !s.destroyed).ToList();
 		}
 
 		static void Send(GameObject target, string methodName)
