@@ -42,7 +42,8 @@ public class scene6 : MonoBehaviour {
 		
 		yield return new WaitForSeconds (0.9f);
 		counter --;
-		iTween.MoveTo (GameObject.Find ("car"), iTween.Hash ("x",27.8f,"y",-0.6f,"speed",counter,"easetype",iTween.EaseType.linear));
+		if (iTween.Count (GameObject.Find ("car")) > 0)
+			iTween.MoveTo (GameObject.Find ("car"), iTween.Hash ("x",27.8f,"y",-0.6f,"speed",counter,"easetype",iTween.EaseType.linear));
 		
 	}
 	

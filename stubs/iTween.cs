@@ -45,6 +45,11 @@ public class iTween : MonoBehaviour
 		foreach (iTween tween in target.GetComponents<iTween>()) Destroy(tween);
 	}
 
+	public static int Count(GameObject target)
+	{
+		return target.GetComponents<iTween>().Length;
+	}
+
 	public static void Pause(GameObject target)
 	{
 		foreach (iTween tween in target.GetComponents<iTween>()) tween.enabled = false;

@@ -55,7 +55,7 @@ public class DriveTests : Game
 		Assert.True(stopped < 25f);
 		Assert.True(GameObject.Find("brake").GetComponent<AudioSource>().isPlaying);
 		Assert.Equal("b2", GameObject.Find("break").GetComponent<tk2dSprite>().spriteName);
-		Play(null, "up\nwait 0.5");
+		Play(null, "up\nwait 1");
 		Assert.Equal(stopped, At("car").x);
 		Assert.Equal("b1", GameObject.Find("break").GetComponent<tk2dSprite>().spriteName);
 		Play(null, "down 860 80\nwait 0.5\nup\nwait 2.9\ndown 330 320\nup");
