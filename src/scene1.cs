@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 
-using System.Runtime.InteropServices;
 
 /// <summary>
 /// Wash scene: shower, then sponge, then shower again, then towel; each tool leaves off screen and
